@@ -15,7 +15,7 @@ namespace WindowsApplication2
         /// <summary>
         /// ExeDir has no trailing backslash, so paths built from it add "\\" themselves.
         /// </summary>
-        public static string ExeDir = ExeAddress.Substring(0, ExeAddress.LastIndexOf('\\'));
+        public static string ExeDir = ExeAddress.Substring(0, ExeAddress.LastIndexOfAny(new char[] { '\\', '/' }));
         public static string AppPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Telderex Desktop Searcher";
         public static string indexFilesDir = AppPath + "\\Index Files";
         public static string xmlFilePath = indexFilesDir + "\\Index.xml";

@@ -242,9 +242,9 @@ namespace WindowsApplication2
                     while (i < fNLen)
                     {
                         // The piece between the current position and the next wildcard is searched
-                        // for from the start of the name, not from i.
-                        string part = filter.Substring(f, Ind - f - 1);
-                        int ti = fName.IndexOf(part);
+                        // for from i onwards.
+                        string part = filter.Substring(f, Ind - f);
+                        int ti = fName.IndexOf(part, i);
                         if (ti >= 0)
                         {
                             i = ti + part.Length;
