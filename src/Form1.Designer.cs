@@ -55,6 +55,7 @@ namespace WindowsApplication2
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(360, 20);
             this.txtSearch.TabIndex = 0;
+            this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
             // 
             // btnSearch
             // 
@@ -197,7 +198,6 @@ namespace WindowsApplication2
             // 
             // Form1
             // 
-            this.AcceptButton = this.btnSearch;
             this.ClientSize = new System.Drawing.Size(582, 430);
             this.Controls.Add(this.txtSearch);
             this.Controls.Add(this.btnSearch);

@@ -100,6 +100,12 @@ namespace WindowsApplication2
             lblFound.Text = found.Count + " found";
         }
 
+        private void txtSearch_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                btnSearch_Click(sender, e);
+        }
+
         private void btnIndexing_Click(object sender, EventArgs e)
         {
             new Indexing().ShowDialog();
