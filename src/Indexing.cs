@@ -20,7 +20,7 @@ namespace WindowsApplication2
                 if (!drive.IsReady)
                     continue;
                 ready.Add(drive.Name);
-                if (Find(ifi, drive.Name) == -1)
+                if (ifi.indexFiles.FindIndex(delegate(IndexFileInfo saved) { return saved.name == drive.Name; }) == -1)
                 {
                     IndexFileInfo info = new IndexFileInfo();
                     info.name = drive.Name;
@@ -53,11 +53,6 @@ namespace WindowsApplication2
             if (File.Exists(Program.xmlFilePath))
                 return (obj.Load(Program.xmlFilePath) as IndexFilesInfo);
             return obj;
-        }
-
-        public static int Find(IndexFilesInfo ifi, string name)
-        {
-            return ifi.indexFiles.FindIndex(delegate(IndexFileInfo info) { return info.name == name; });
         }
 
         /// <summary>
