@@ -15,9 +15,10 @@ namespace WindowsApplication2
             if (File.Exists(fileNametmp))
                 File.Delete(fileNametmp);
 
-            FileStream fileStream = new FileStream(fileNametmp, FileMode.Create);
-            Save(fileStream);
-            fileStream.Close();
+            using (FileStream fileStream = new FileStream(fileNametmp, FileMode.Create))
+            {
+                Save(fileStream);
+            }
 
             // Overwrites the target only after the full temporary file has been written and
             // closed.
@@ -46,10 +47,12 @@ namespace WindowsApplication2
             if (!File.Exists(fileName))
                 throw new FileNotFoundException();
 
-            FileStream fileStream = new FileStream(fileName, FileMode.Open);
-            XmlSerializer deserializer = new XmlSerializer(this.GetType());
-            object item = deserializer.Deserialize(fileStream);
-            fileStream.Close();
+            object item;
+            using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+            {
+                XmlSerializer deserializer = new XmlSerializer(this.GetType());
+                item = deserializer.Deserialize(fileStream);
+            }
 
             return item;
         }

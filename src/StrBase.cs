@@ -152,7 +152,7 @@ namespace WindowsApplication2
         private static bool WildCardSearch(string fName, string filter, bool isFolder)
         {
             #region var
-            int i = 0, f = 0, fNLen, fFLen;
+            int i = 0, f = 0, fNLen, fFLen, lastStarF = 0, retryI = 0;
             #endregion
             // Folders skip the type filter; justEx returns "Folder" for them.
             string ex = StrBase.justEx(fName, isFolder);
@@ -231,10 +231,11 @@ namespace WindowsApplication2
             {
                 if (filter[f] == '*')
                 {// '*' ise dizinin ilerisine bak
+                    lastStarF = f;
                     f++;// * işleminini didik et
-                    // The search starts at f + 1, so a '*' directly at f is skipped.
-                    int starInd = filter.IndexOf('*', f + 1);//ilerisindeki * ı ara
-                    int qMarkInd = filter.IndexOf('?', f + 1);// ? ı ara
+                    // The search starts at f, so a '*' or '?' directly at f gives an empty piece.
+                    int starInd = filter.IndexOf('*', f);//ilerisindeki * ı ara
+                    int qMarkInd = filter.IndexOf('?', f);// ? ı ara
                     // With no later '*', the rest of the filter is accepted unchecked.
                     if (starInd == -1)
                         return true;
@@ -248,6 +249,7 @@ namespace WindowsApplication2
                         if (ti >= 0)
                         {
                             i = ti + part.Length;
+                            retryI = ti + 1;
                             f += part.Length;
                             break;
                         }
@@ -271,7 +273,9 @@ namespace WindowsApplication2
                 }
                 else
                 {
-                    return false;
+                    // A mismatch tries the piece after the last '*' again one place further on.
+                    f = lastStarF;
+                    i = retryI;
                 }
                 // When only one string is used up, the rest cannot match.
                 if ((i >= fNLen && f < fFLen) || (i < fNLen && f >= fFLen)) // dizgilerden biri sona gelmiş kesin eşitlik yok demekirl.

@@ -43,6 +43,9 @@ public class SearchTests
         Assert.False(StrBase.isEqual("bba", "ab", false));
         Assert.False(StrBase.isEqual("xabbc", "a?c", false));
         Assert.False(StrBase.isEqual("xcybza", "a b c", false));
+        Assert.True(StrBase.isEqual("report_report2026", "report?026", false));
+        Assert.True(StrBase.isEqual("xabc", "?bc", false));
+        Assert.True(StrBase.isEqual("ab", "a * b", false));
         Assert.True(StrBase.isEqual("v1.2", "*.*", true));
         Assert.False(StrBase.isEqual("docs", "*.*", true));
     }
