@@ -52,8 +52,8 @@ namespace WindowsApplication2
             {
                 // A folder passed as "C:\" reaches args as C:" because a backslash before a
                 // closing quote is read as an escaped quote, so the quote is turned back into a
-                // backslash (char 92).
-                arg = args[0].Replace('"', (char)(92));
+                // backslash.
+                arg = args[0].Replace('"', '\\');
             }
             
             
@@ -67,9 +67,7 @@ namespace WindowsApplication2
             
             if (File.Exists(xmlSettingsPath))
             {
-                ps = new ProgramSettings();
-                ProgramSettings obj = new ProgramSettings();
-                ps = (obj.Load(xmlSettingsPath) as ProgramSettings);
+                ps = new ProgramSettings().Load(xmlSettingsPath) as ProgramSettings;
                 if(ps.ftu)
                 {
 
