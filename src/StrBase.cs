@@ -30,7 +30,7 @@ namespace WindowsApplication2
         public static string FileOrFolder(string path)
         {
             // A leading '*' marks a folder entry; anything else is treated as a file.
-            if (path[0].ToString() != "*")
+            if (path[0].ToString() != Program.FOLDERSYMBOL)
             {
                 string ex = "";
                 // The loop stops before index 0, so a name whose only dot is its first character
@@ -301,8 +301,7 @@ namespace WindowsApplication2
                 if (path[i] == '\\')
                     break;
             }
-            string FFold = path.Substring(i + 1);
-            return FFold;
+            return path.Substring(i + 1);
         }
 
         public static string justEx(string fName, bool isFolder)
@@ -315,8 +314,7 @@ namespace WindowsApplication2
                     if (fName[i] == '.')
                         break;
                 }
-                string ex = fName.Substring(i + 1);
-                return ex;
+                return fName.Substring(i + 1);
             }
             return "Folder";       
         }
@@ -358,11 +356,7 @@ namespace WindowsApplication2
         {
             try
             {
-                string[] dir = Directory.GetDirectories(folder);
-                for (int i = 0; i < dir.Length; i++)
-                {
-                    return true;
-                }
+                Directory.GetDirectories(folder);
                 return true;
             }
             catch
@@ -381,7 +375,7 @@ namespace WindowsApplication2
             // Sizes are truncated to whole units, e.g. 1536 bytes gives "1 KB".
             if(size>=1024 && size<(1024*1024))
             {
-                long s=(size)/1024;
+                long s=size/1024;
                 return s.ToString()+" KB";
             }
 
