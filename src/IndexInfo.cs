@@ -18,8 +18,7 @@ namespace WindowsApplication2
 
         public void sort()
         {
-            Comparison<IndexFileInfo> comp = new Comparison<IndexFileInfo>(comparator);
-            indexFiles.Sort(comp);
+            indexFiles.Sort(comparator);
 
         }
 

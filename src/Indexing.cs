@@ -51,7 +51,7 @@ namespace WindowsApplication2
         {
             IndexFilesInfo obj = new IndexFilesInfo();
             if (File.Exists(Program.xmlFilePath))
-                return (obj.Load(Program.xmlFilePath) as IndexFilesInfo);
+                return obj.Load(Program.xmlFilePath) as IndexFilesInfo;
             return obj;
         }
 
