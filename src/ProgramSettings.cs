@@ -2,11 +2,6 @@ namespace WindowsApplication2
 {
     public class ProgramSettings : SerializableData
     {
-        /// <summary>
-        /// Every call replaces this field with a new object, so callers never share one instance.
-        /// </summary>
-        private static ProgramSettings DEFAULT_SETTINGS;
-
         public enum UpdateConfirmCondition { DontShowUpdate, DontShowDontUpdate, Show };
         public UpdateConfirmCondition confirmStatus;
         public int MaxUpdatePassedDay;
@@ -20,13 +15,13 @@ namespace WindowsApplication2
         /// </summary>
         public static ProgramSettings GetDefaultSettings()
         {
-            DEFAULT_SETTINGS = new ProgramSettings();
-            DEFAULT_SETTINGS.confirmStatus = ProgramSettings.UpdateConfirmCondition.Show;
-            DEFAULT_SETTINGS.MaxUpdatePassedDay = 7;
-            DEFAULT_SETTINGS.ftu = false;
-            DEFAULT_SETTINGS.autoUpdate = true;
+            ProgramSettings settings = new ProgramSettings();
+            settings.confirmStatus = ProgramSettings.UpdateConfirmCondition.Show;
+            settings.MaxUpdatePassedDay = 7;
+            settings.ftu = false;
+            settings.autoUpdate = true;
 
-            return DEFAULT_SETTINGS;
+            return settings;
         }
     }
 }
